@@ -1,0 +1,20 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Unknown is 0, so an unset Gender is Unknown.
+    /// </summary>
+    public enum Gender
+    {
+        Unknown = 0,
+        Male = 1,
+        Female = 2
+    }
+
+    /// <summary>
+    /// CustomTemplate is the only member and sits at 0, so it is also the default.
+    /// </summary>
+    public enum NativeAdType
+    {
+        CustomTemplate = 0
+    }
+}
