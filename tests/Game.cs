@@ -29,6 +29,21 @@ sealed class Game
         return Lines.Skip(before).ToList();
     }
 
+    /// <summary>A launch that goes to level n: picked and played, or, with video, opened through the
+    /// rewarded video.</summary>
+    public static Game AtLevel(int n, bool video = false)
+    {
+        Game game = new Game();
+        game.Play(video
+            ? new[] { "click Playebtn", "click levellockPlayerpref " + n, "click ClickLockbtn", "click OpenLockLevel", "wait 30" }
+            : new[] { "click Playebtn", "click levelPlayerpref " + n, "click levelSelection" });
+        Assert.Equal("scene Level" + n, game.Lines.Last(l => l.StartsWith("scene ")));
+        return game;
+    }
+
+    /// <summary>The same command, n times.</summary>
+    public static string[] Times(int n, string command) => Enumerable.Repeat(command, n).ToArray();
+
     /// <summary>The show line of an object.</summary>
     public string Show(string name) => Play("show " + name).Last();
 }
