@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -15,6 +16,7 @@ public static class Scenes
         ["LevelSelection"] = LevelSelection,
         ["Level1"] = Level1,
         ["Level2"] = Level2,
+        ["Level3"] = Level3,
     };
 
     static void MainMenu(SceneBuilder scene)
@@ -88,4 +90,55 @@ public static class Scenes
         }
         scene.Inactive("panel2", "panel3", "panel4", "panel5", "panel6", "donebtn", "point2", "point3", "point4", "point5", "tapanim");
     }
+
+    /// <summary>Hair salon: the front zone hair1 and seven section zones carry the section
+    /// controllers and colliders; the tools swap sprites on one set of seven hair images. The back
+    /// zone is also the back view that wetting shows.</summary>
+    static void Level3(SceneBuilder scene)
+    {
+        string[] zones = Seven("hairdryerright", "hairdryerleft", "backhaircut");
+        string[] hair = Seven("right", "left", "backhair");
+        foreach (string zone in zones.Prepend("hair1"))
+        {
+            scene.Script<HaitCuttingController>(zone);
+        }
+        foreach (string zone in zones)
+        {
+            scene.Script<HairCurlerController>(zone, Named(Seven("haircurlright", "haircurlleft", "backhaircurl"), zones));
+            scene.Script<HairLightCurlController>(zone, Named(Seven("hairlightcurlright", "hairlightcurlleft", "backhairlightcurl"), zones));
+            scene.Script<HairStraightController>(zone, Named(Seven("hairstraightright", "hairstraightleft", "backhairstraight"), zones));
+        }
+        foreach (string zone in zones.Take(6))
+        {
+            scene.Script<HairAdderControl>(zone, ("hairgitl", zones.Take(6).ToArray()));
+        }
+        foreach (string tag in new[] { "water", "haircutter", "curler", "lessstraight", "hairfullstraight", "hairadder" })
+        {
+            scene.Tool(tag);
+        }
+        foreach (string tool in new[] { "water", "haircutter" })
+        {
+            scene.Script<DragAndDroplevel3>(tool, Anims("haircutter", 7).Concat(new (string, object)[] { ("roller", "curler"), ("nxtButton", "nxtbtn"),
+                ("obj1", "water"), ("sieser", "haircutter"), ("frontlayerHair", 7), ("frontlayerHairright", 7) }).ToArray());
+        }
+        scene.Script<DragAndDropCurler>("curler", Named(Seven("churR", "churL", "backcurl"), hair).Concat(Anims("curler", 7)).Append(("curlhairsprites", 7)).ToArray());
+        scene.Script<DragAndDropLightcurler>("lessstraight", Named(Seven("curLitR", "curLitL", "backlitcurl"), hair).Concat(Anims("lessstraight", 7))
+            .Append(("Lesscurlhairsprites", 7)).Append(("lessCurler", "lessstraight")).ToArray());
+        scene.Script<DragAndDropHairStraight>("hairfullstraight", Named(Seven("stratR", "stratL", "backstrat"), hair).Concat(Anims("hairfullstraight", 7))
+            .Append(("straighthairSprite", 7)).Append(("straightner", "hairfullstraight")).ToArray());
+        scene.Script<DragAndDropHairAdder>("hairadder", Anims("hairadder", 1).Append(("hairimages", hair)).Append(("hairAdder", 7))
+            .Append(("hairAddition", "hairadder")).Append(("arr", 7)).ToArray());
+        scene.Inactive("waterhair", "haircutPanel", "layeringHairs", "backhaircut", "nxtbtn", "dnebtn", "hairadder.anim1");
+        foreach (string tool in new[] { "haircutter", "curler", "lessstraight", "hairfullstraight" })
+        {
+            scene.Inactive(Anims(tool, 7).Select(a => (string)a.Item2).ToArray());
+        }
+    }
+
+    static string[] Seven(string right, string left, string back) => new[] { right + 1, right + 2, right + 3, left + 1, left + 2, left + 3, back };
+
+    static (string, object)[] Named(string[] fields, string[] objects) => fields.Select((f, i) => (f, (object)objects[i])).ToArray();
+
+    /// <summary>A tool's own animations anim1 to animN, named TOOL.animI.</summary>
+    static (string, object)[] Anims(string tool, int n) => Enumerable.Range(1, n).Select(i => ("anim" + i, (object)(tool + ".anim" + i))).ToArray();
 }
