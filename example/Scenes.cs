@@ -17,6 +17,9 @@ public static class Scenes
         ["Level1"] = Level1,
         ["Level2"] = Level2,
         ["Level3"] = Level3,
+        ["Level4"] = HandCare,
+        ["Level5"] = HandCare,
+        ["Level6"] = Level6,
     };
 
     static void MainMenu(SceneBuilder scene)
@@ -133,6 +136,25 @@ public static class Scenes
         {
             scene.Inactive(Anims(tool, 7).Select(a => (string)a.Item2).ToArray());
         }
+    }
+
+    /// <summary>Levels 4 and 5: HandController on the hand; handslid is the Slider on slidr.</summary>
+    static void HandCare(SceneBuilder scene)
+    {
+        scene.Script<HandController>("hand", ("handslid", "slidr"));
+        scene.Component<Slider>("slidr").maxValue = 100;
+        scene.Tool("handcleaner");
+        scene.Script<dragAndDrophandwasher>("handcleaner", ("img", 2));
+        scene.Inactive("slidr", "nailbtn", "ringbtn", "handtap", "nailpolishPanel", "ringPanel", "dnebtn", "nextbtn");
+        scene.Disabled("nails", "ring");
+    }
+
+    static void Level6(SceneBuilder scene)
+    {
+        scene.Script<DressUPController>("DressUPController");
+        scene.Inactive("panelhair", "paneldress", "panelshoes", "panelnecklace", "dnebtn", "fnlbtn", "particl");
+        scene.Inactive(Enumerable.Range(0, 5).Select(i => "shoesgal[" + i + "]").ToArray());
+        scene.Disabled("necklacegirl");
     }
 
     static string[] Seven(string right, string left, string back) => new[] { right + 1, right + 2, right + 3, left + 1, left + 2, left + 3, back };
