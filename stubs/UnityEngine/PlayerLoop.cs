@@ -7,7 +7,7 @@ namespace UnityEngine
 {
     public static class PlayerLoop
     {
-        public static double time;
+        static double time;
         public static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<(double due, Object owner, Action action)> pending = new List<(double, Object, Action)>();
 
