@@ -151,10 +151,11 @@ public class FaceChangeController : MonoBehaviour
             abc += 0.5f;
             slidmake.value = abc;
             // Exact float compare works because abc grows in halves, which float represents
-            // exactly; abc itself is not reset, so the slider restarts from abc on the next hit.
+            // exactly; abc is reset with the slider, so the next hit starts again from 0.
             if (slidmake.value == 15)
             {
                 slidmake.value = 0;
+                abc = 0;
             }
         }
 
@@ -225,6 +226,7 @@ public class FaceChangeController : MonoBehaviour
 
                 soapy = true;
                 slidmake.value = 0;
+                abc = 0;
 
 
 
@@ -275,6 +277,7 @@ public class FaceChangeController : MonoBehaviour
             if (slidmake.value == 15)
             {
                 slidmake.value = 0;
+                abc = 0;
             }
         }
 
@@ -297,6 +300,7 @@ public class FaceChangeController : MonoBehaviour
             {
                 pnkbrush = true;
                 slidmake.value = 0;
+                abc = 0;
             }
         }
         if (TagName == "cucumber" && temp == leftey)
@@ -326,6 +330,7 @@ public class FaceChangeController : MonoBehaviour
                 grnbrush = true;
                 soapy = true;
                 slidmake.value = 0;
+                abc = 0;
 
 
             }
@@ -395,7 +400,7 @@ public class FaceChangeController : MonoBehaviour
     }
 
     /// <summary>
-    /// Only the four alpha counters are reset; abc and the boolean stage flags keep their values.
+    /// Only the five alpha counters are reset; abc and the boolean stage flags keep their values.
     /// </summary>
     public void resetValues()
     {
@@ -403,6 +408,7 @@ public class FaceChangeController : MonoBehaviour
         MinalphaLevel = 0;
         MaxalphaLevel1 = 1;
         MinalphaLevel1 = 0;
+        MaxalphaLevel2 = 1;
     }
 
     public void curlershow()

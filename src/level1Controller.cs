@@ -194,6 +194,8 @@ public class level1Controller : MonoBehaviour
 
         if(panelCounter==0)
         {
+            anim1.SetActive(true);
+            anim2.SetActive(false);
             soapface.SetActive(true);
             redmask.SetActive(false);
             panel2.SetActive(false);
@@ -205,6 +207,9 @@ public class level1Controller : MonoBehaviour
             var colr = girlfc.color;
             colr.a = 1;
             girlfc.color = colr;
+            anim2.SetActive(true);
+            soapface.SetActive(true);
+            redmask.SetActive(false);
             panel3.SetActive(false);
             panel2.SetActive(true);
         }

@@ -16,7 +16,17 @@ public class Level1Tests
         Assert.Equal("backbtn: active", game.Show("backbtn"));
         Assert.Equal("bckbtn: inactive", game.Show("bckbtn"));
 
-        game.Play("click Nextbtn", "click Nextbtn", "click Nextbtn", "click Nextbtn");
+        game.Play("click Nextbtn");
+        Assert.Equal("redmask: active", game.Show("redmask"));
+        game.Play("click Backbtn");
+        Assert.Equal("redmask: inactive", game.Show("redmask"));
+        Assert.Equal("soapface: active", game.Show("soapface"));
+        Assert.Equal("anim2: active", game.Show("anim2"));
+        game.Play("click Backbtn");
+        Assert.Equal("anim2: inactive", game.Show("anim2"));
+        Assert.Equal("anim1: active", game.Show("anim1"));
+
+        game.Play("click Nextbtn", "click Nextbtn", "click Nextbtn", "click Nextbtn", "click Nextbtn");
         Assert.Equal("panel6: active", game.Show("panel6"));
         Assert.Equal("finlbtn: active", game.Show("finlbtn"));
         Assert.Equal("nxtbtn: inactive", game.Show("nxtbtn"));
@@ -61,6 +71,7 @@ public class Level1Tests
 
         game.Play("drag shower girlface 100");
         Assert.Equal("girldust: active, sprite girldust, colour 1 1 1 0.5, enabled", game.Show("girldust"));
+        Assert.Equal("slidmake: active, value 5", game.Show("slidmake"));
         game.Play("drag shower girlface 100");
         Assert.Equal("girlface: active, sprite girlface, colour 1 1 1 1, enabled", game.Show("girlface"));
         Assert.Equal("girldust: active, sprite girldust, colour 1 1 1 0, enabled", game.Show("girldust"));
@@ -110,6 +121,7 @@ public class Level1Tests
         Assert.Equal("slidmake: active, value 0", game.Show("slidmake"));
         game.Play("drag shower1 girlface", "drag shower1 girlface");
         Assert.Equal("girlface: active, sprite girlface, colour 1 1 1 0.4, enabled", game.Show("girlface"));
+        Assert.Equal("slidmake: active, value 1", game.Show("slidmake"));
 
         game.Play("click Nextbtn", "drag greenbrush girlface");
         Assert.Equal("soap: active, sprite greenmask, colour 1 1 1 1, enabled", game.Show("soap"));

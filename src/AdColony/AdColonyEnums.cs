@@ -65,17 +65,13 @@ namespace AdColony
         Modal = 2
     }
 
-    /// <summary>
-    /// Alert has the value 3, the same as Badge | Sound. HasFlag(Alert) is therefore true for that
-    /// combination, and 3 reads back as Alert.
-    /// </summary>
     [Flags]
     public enum PubServicesPushNotificationType
     {
         None = 0,
         Badge = 1,
         Sound = 2,
-        Alert = 3
+        Alert = 4
     }
 
     /// <summary>
