@@ -59,7 +59,7 @@ public class FaceChangeController : MonoBehaviour
     /// <summary>
     /// Shared progress counter; each qualifying hit adds 0.5, so 30 hits bring the slider to 15.
     /// </summary>
-    public static float abc = 0;
+    public static float progress = 0;
     public GameObject cucR;
     public GameObject cucL;
 
@@ -148,14 +148,14 @@ public class FaceChangeController : MonoBehaviour
             CLL.a = MaxalphaLevel1;
             girldust.color = CLL;
 
-            abc += 0.5f;
-            slidmake.value = abc;
-            // Exact float compare works because abc grows in halves, which float represents
-            // exactly; abc is reset with the slider, so the next hit starts again from 0.
+            progress += 0.5f;
+            slidmake.value = progress;
+            // Exact float compare works because progress grows in halves, which float represents
+            // exactly; progress is reset with the slider, so the next hit starts again from 0.
             if (slidmake.value == 15)
             {
                 slidmake.value = 0;
-                abc = 0;
+                progress = 0;
             }
         }
 
@@ -215,8 +215,8 @@ public class FaceChangeController : MonoBehaviour
             cl.a = MaxalphaLevel;
             girlface.color = cl;
             girlsoap = true;
-            abc += 0.5f;
-            slidmake.value = abc;
+            progress += 0.5f;
+            slidmake.value = progress;
             if (slidmake.value == 15)
             {
                 // Burst is destroyed after 2.5 seconds so repeated completions do not pile up
@@ -226,7 +226,7 @@ public class FaceChangeController : MonoBehaviour
 
                 soapy = true;
                 slidmake.value = 0;
-                abc = 0;
+                progress = 0;
 
 
 
@@ -272,12 +272,12 @@ public class FaceChangeController : MonoBehaviour
             girlface.color = cl;
 
 
-            abc += 0.5f;
-            slidmake.value = abc;
+            progress += 0.5f;
+            slidmake.value = progress;
             if (slidmake.value == 15)
             {
                 slidmake.value = 0;
-                abc = 0;
+                progress = 0;
             }
         }
 
@@ -291,8 +291,8 @@ public class FaceChangeController : MonoBehaviour
             cl.a = MaxalphaLevel;
             girlface.color = cl;
             girlsoap = true;
-            abc += 0.5f;
-            slidmake.value = abc;
+            progress += 0.5f;
+            slidmake.value = progress;
 
             girlpink = true;
 
@@ -300,7 +300,7 @@ public class FaceChangeController : MonoBehaviour
             {
                 pnkbrush = true;
                 slidmake.value = 0;
-                abc = 0;
+                progress = 0;
             }
         }
         if (TagName == "cucumber" && temp == leftey)
@@ -323,14 +323,14 @@ public class FaceChangeController : MonoBehaviour
             girlface.color = cl;
             girlsoap = true;
             girlpink = true;
-            abc += 0.5f;
-            slidmake.value = abc;
+            progress += 0.5f;
+            slidmake.value = progress;
             if (slidmake.value == 15)
             {
                 grnbrush = true;
                 soapy = true;
                 slidmake.value = 0;
-                abc = 0;
+                progress = 0;
 
 
             }
@@ -400,7 +400,7 @@ public class FaceChangeController : MonoBehaviour
     }
 
     /// <summary>
-    /// Only the five alpha counters are reset; abc and the boolean stage flags keep their values.
+    /// Only the five alpha counters are reset; progress and the boolean stage flags keep their values.
     /// </summary>
     public void resetValues()
     {

@@ -110,7 +110,7 @@ public class level1Controller : MonoBehaviour
         FaceChangeController.pnkbrush = false;
         FaceChangeController.grnbrush = false;
         FaceChangeController.soapy = false;
-        FaceChangeController.abc = 0f;
+        FaceChangeController.progress = 0f;
 
         // The counter is incremented first. Each block below tests a different value and none
         // changes the counter, so one click runs exactly one block.
@@ -185,7 +185,7 @@ public class level1Controller : MonoBehaviour
         FaceChangeController.pnkbrush = false;
         FaceChangeController.grnbrush = false;
         FaceChangeController.soapy = false;
-        FaceChangeController.abc = 0f;
+        FaceChangeController.progress = 0f;
 
         // The counter is decremented first. The blocks below undo the panel of the step just left;
         // going from 3 to 2 hides panel4 and shows panel3.
