@@ -73,9 +73,9 @@ public class HandController : MonoBehaviour
         // This runs every physics step while anything touches the hand, whatever its tag.
         slidr.SetActive(true);
         handimg.SetActive(false);
-        string hnd = col2d.gameObject.tag;
+        string tagname = col2d.gameObject.tag;
         Vector2 handposi = this.transform.position;
-        if (hnd == "handcleaner" && handposi == handpos)
+        if (tagname == "handcleaner" && handposi == handpos)
         {
             // Each counted step lowers alpha by 0.005 and adds 0.5 to the slider. After 200 steps
             // the slider reaches exactly 100. The equality check needs the slider's maxValue to be
@@ -85,7 +85,7 @@ public class HandController : MonoBehaviour
             color.a = MaxalphaLevel;
             hand.color = color;
             // Per-step effect, removed after 0.5 s.
-            GameObject star = (GameObject)Instantiate(rose, hand.transform.position, Quaternion.identity);
+            GameObject star = Instantiate(rose, hand.transform.position, Quaternion.identity);
             Destroy(star, 0.5f);
             slidvalue = slidvalue + 0.5f;
             handslid.value = slidvalue;
@@ -93,7 +93,7 @@ public class HandController : MonoBehaviour
             if (handslid.value == 100)
             {
                 slidr.SetActive(false);
-                GameObject starB = (GameObject)Instantiate(starParticle, hand.transform.position, Quaternion.identity);
+                GameObject starB = Instantiate(starParticle, hand.transform.position, Quaternion.identity);
                 Destroy(starB, 3f);
                 // Removing the collider stops further OnCollisionStay2D calls, so this completion
                 // block runs once.
@@ -131,7 +131,7 @@ public class HandController : MonoBehaviour
         nails.enabled = true;
         // Plays a random voice line. audio must hold at least one clip.
         voiceover.PlayOneShot(audio[Random.Range(0, audio.Length)]);
-        GameObject star = (GameObject)Instantiate(star1, nails.transform.position, Quaternion.identity);
+        GameObject star = Instantiate(star1, nails.transform.position, Quaternion.identity);
         Destroy(star, 1.5f);
     }
 
@@ -141,7 +141,7 @@ public class HandController : MonoBehaviour
         ring.overrideSprite = ringpics[ringindex];
         ring.enabled = true;
         voiceover.PlayOneShot(audio[Random.Range(0, audio.Length)]);
-        GameObject star = (GameObject)Instantiate(star1, ring.transform.position, Quaternion.identity);
+        GameObject star = Instantiate(star1, ring.transform.position, Quaternion.identity);
         Destroy(star, 1.5f);
     }
 
