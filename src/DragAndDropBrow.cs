@@ -69,14 +69,11 @@ public class DragAndDropBrow : MonoBehaviour, IBeginDragHandler, IDragHandler, I
 
 	public void OnDrag(PointerEventData eventData)
 	{
-		Vector3 mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-
-
-		Vector3 mousePos1 = Input.mousePosition;
+		Vector3 mousePos = Input.mousePosition;
 		// ScreenToWorldPoint needs a depth. Input.mousePosition has z of 0, which would put every
 		// point on the camera itself.
-		mousePos1.z = 10.0f; //distance of the plane from the camera
-		transform.position= Camera.main.ScreenToWorldPoint(mousePos1);
+		mousePos.z = 10.0f; //distance of the plane from the camera
+		transform.position= Camera.main.ScreenToWorldPoint(mousePos);
 	}
 
 	public void OnEndDrag(PointerEventData eventData)

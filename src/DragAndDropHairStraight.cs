@@ -62,12 +62,9 @@ public class DragAndDropHairStraight : MonoBehaviour, IBeginDragHandler, IDragHa
 
     public void OnDrag(PointerEventData eventData)
     {
-		Vector3 mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-
-
-		Vector3 mousePos1 = Input.mousePosition;
-		mousePos1.z = 10.0f; //distance of the plane from the camera
-		transform.position= Camera.main.ScreenToWorldPoint(mousePos1);
+		Vector3 mousePos = Input.mousePosition;
+		mousePos.z = 10.0f; //distance of the plane from the camera
+		transform.position= Camera.main.ScreenToWorldPoint(mousePos);
     }
 
 

@@ -60,7 +60,6 @@ public class DragAndDropLevel2 : MonoBehaviour, IBeginDragHandler, IDragHandler,
 
     public void OnDrag(PointerEventData eventData)
     {
-        Vector3 screenPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         Vector3 currentScreenPoint = Input.mousePosition;
         // Input.mousePosition has z of 0; setting z to 10 places the tool ten units in front of
         // the main camera, so it stays visible under a perspective camera.

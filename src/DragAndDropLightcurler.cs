@@ -56,7 +56,6 @@ public class DragAndDropLightcurler : MonoBehaviour, IBeginDragHandler, IDragHan
 
     public void OnDrag(PointerEventData eventData)
     {
-        Vector3 screenPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         Vector3 currentScreenPoint = Input.mousePosition;
         // Input.mousePosition has z of 0; z of 10 puts the tool ten units in front of the main
         // camera.

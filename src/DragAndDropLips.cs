@@ -56,7 +56,6 @@ public class DragAndDropLips : MonoBehaviour, IBeginDragHandler, IDragHandler, I
 
     public void OnDrag(PointerEventData eventData)
     {
-        Vector3 screenPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         Vector3 currentScreenPoint = Input.mousePosition;
         // A z of 10 keeps the dragged tool ten units in front of the main camera.
         currentScreenPoint.z = 10.0f;

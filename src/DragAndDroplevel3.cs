@@ -72,7 +72,6 @@ public class DragAndDroplevel3 : MonoBehaviour, IBeginDragHandler, IDragHandler,
 
     public void OnDrag(PointerEventData eventData)
     {
-        Vector3 screenPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         Vector3 currentScreenPoint = Input.mousePosition;
         currentScreenPoint.z = 10.0f;
         // A z of 10 keeps the tool ten units in front of the main camera.

@@ -28,7 +28,6 @@ public class dragAndDrophandwasher : MonoBehaviour, IBeginDragHandler, IDragHand
 
 	public void OnDrag(PointerEventData eventData)
 	{
-		Vector3 target = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		Vector3 newPosition = Input.mousePosition;
 		// ScreenToWorldPoint needs a distance from the camera; this places the item 10 units in
 		// front of it.
