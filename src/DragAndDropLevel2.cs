@@ -74,15 +74,15 @@ public class DragAndDropLevel2 : MonoBehaviour, IBeginDragHandler, IDragHandler,
     /// </summary>
     public void OnEndDrag(PointerEventData eventData)
     {
-        Color I1;
-        I1= eylashR.color;
-        I1.a = 0;
-        eylashR.color = I1;
+        Color color_eylashR;
+        color_eylashR= eylashR.color;
+        color_eylashR.a = 0;
+        eylashR.color = color_eylashR;
 
-        Color I2;
-        I2 = eylashL.color;
-        I2.a = 0;
-        eylashL.color = I2;
+        Color color_eylashL;
+        color_eylashL = eylashL.color;
+        color_eylashL.a = 0;
+        eylashL.color = color_eylashL;
 
         itemBeingDragged = null;
         // The tool always snaps back to where the drag began, whether or not it was applied.

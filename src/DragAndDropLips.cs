@@ -66,10 +66,10 @@ public class DragAndDropLips : MonoBehaviour, IBeginDragHandler, IDragHandler, I
     public void OnEndDrag(PointerEventData eventData)
     {
         // The preview is hidden by zeroing alpha whatever happens after the drop.
-        Color I1;
-        I1 = lips.color;
-        I1.a = 0;
-        lips.color = I1;
+        Color color_lips;
+        color_lips = lips.color;
+        color_lips.a = 0;
+        lips.color = color_lips;
         itemBeingDragged = null;
         transform.position = startPosition;
         // FaceMakeUpController.lip gates the apply and is cleared afterwards, so one drop applies
