@@ -8,23 +8,23 @@ using UnityEngine.UI;
 public class HairAdderControl : MonoBehaviour
 {
     public Image[] hairgitl;
-    Vector2 hairstraightright11;
-    Vector2 hairstraightright22;
-    Vector2 hairstraightright33;
-    Vector2 hairstraightleft11;
-    Vector2 hairstraightleft22;
-    Vector2 hairstraightleft33;
+    Vector2 hairright1;
+    Vector2 hairright2;
+    Vector2 hairright3;
+    Vector2 hairleft1;
+    Vector2 hairleft2;
+    Vector2 hairleft3;
     public static bool hair = false;
 
     // Start is called before the first frame update
     void Start()
     {
-        hairstraightright11 = hairgitl[0].transform.position;
-        hairstraightright22 = hairgitl[1].transform.position;
-        hairstraightright33 = hairgitl[2].transform.position;
-        hairstraightleft11 = hairgitl[3].transform.position;
-        hairstraightleft22 = hairgitl[4].transform.position;
-        hairstraightleft33 = hairgitl[5].transform.position;
+        hairright1 = hairgitl[0].transform.position;
+        hairright2 = hairgitl[1].transform.position;
+        hairright3 = hairgitl[2].transform.position;
+        hairleft1 = hairgitl[3].transform.position;
+        hairleft2 = hairgitl[4].transform.position;
+        hairleft3 = hairgitl[5].transform.position;
     }
     void OnCollisionStay2D(Collision2D col2d)
     {
@@ -34,8 +34,8 @@ public class HairAdderControl : MonoBehaviour
         {
             // Matches this object to one of the six cached strand positions; any match tints all
             // strands, not just this one.
-            if (temp == hairstraightright11 || temp == hairstraightright22 || temp == hairstraightright33
-                || temp == hairstraightleft11 || temp == hairstraightleft22 || temp == hairstraightleft33)
+            if (temp == hairright1 || temp == hairright2 || temp == hairright3
+                || temp == hairleft1 || temp == hairleft2 || temp == hairleft3)
             {
                 // Tinting is skipped once DragAndDropHairAdder.haiadder is set.
                 if (!DragAndDropHairAdder.haiadder)
@@ -63,8 +63,8 @@ public class HairAdderControl : MonoBehaviour
         Vector2 temp = transform.position;
         if (TagName == "hairadder")
         {
-            if (temp == hairstraightright11 || temp == hairstraightright22 || temp == hairstraightright33
-                || temp == hairstraightleft11 || temp == hairstraightleft22 || temp == hairstraightleft33)
+            if (temp == hairright1 || temp == hairright2 || temp == hairright3
+                || temp == hairleft1 || temp == hairleft2 || temp == hairleft3)
             {
                 for (int i = 0; i < hairgitl.Length; i++)
                 {
