@@ -14,7 +14,7 @@ public class DragAndDropHairAdder : MonoBehaviour, IBeginDragHandler, IDragHandl
 
 	public Image[] hairimages;
 
-	public static bool haiadder;
+	public static bool hairAdded;
 
 	public GameObject anim1;
 
@@ -60,7 +60,7 @@ public class DragAndDropHairAdder : MonoBehaviour, IBeginDragHandler, IDragHandl
 		if (gameObject.tag == "hairadder" && HairAdderControl.hair) {
 			hairAddition.enabled = false;
 			anim1.SetActive (true);
-			haiadder = true;
+			hairAdded = true;
 			// The name string must match Right1, and the 2-second delay is longer than the 1.5
 			// seconds the other tools use.
 			Invoke ("Right1", 2f);

@@ -60,8 +60,8 @@ public class DragAndDroplevel3 : MonoBehaviour, IBeginDragHandler, IDragHandler,
         }
         if (gameObject.tag == "haircutter")
         {
-            // Starting a haircutter drag sets DragAndDropHairAdder.haiadder to false.
-            DragAndDropHairAdder.haiadder = false;
+            // Starting a haircutter drag sets DragAndDropHairAdder.hairAdded to false.
+            DragAndDropHairAdder.hairAdded = false;
         }
         if (gameObject.tag == "water")
         {

@@ -37,8 +37,8 @@ public class HairAdderControl : MonoBehaviour
             if (temp == hairright1 || temp == hairright2 || temp == hairright3
                 || temp == hairleft1 || temp == hairleft2 || temp == hairleft3)
             {
-                // Tinting is skipped once DragAndDropHairAdder.haiadder is set.
-                if (!DragAndDropHairAdder.haiadder)
+                // Tinting is skipped once DragAndDropHairAdder.hairAdded is set.
+                if (!DragAndDropHairAdder.hairAdded)
                 {
                     for (int i = 0; i < hairgitl.Length; i++)
                     {
@@ -54,7 +54,7 @@ public class HairAdderControl : MonoBehaviour
     }
 
     /// <summary>
-    /// On leaving, every strand becomes plain green and the flag clears, even if haiadder blocked
+    /// On leaving, every strand becomes plain green and the flag clears, even if hairAdded blocked
     /// the tint.
     /// </summary>
     void OnCollisionExit2D(Collision2D col2d)
