@@ -177,7 +177,7 @@ public class DressUPController : MonoBehaviour
         shoesgal[4].SetActive(true);
         panelshoes.SetActive(false);
     }
-    public void SetToPanelNecklace(int necklace1)
+    public void SetToPanelNecklace(int necklaceindex)
     {
         d = true;
         voiceover.PlayOneShot(audio[Random.Range(0, audio.Length)]);
@@ -185,7 +185,7 @@ public class DressUPController : MonoBehaviour
         Destroy(g, 1.5f);
         // The necklace image is enabled only on the first pick.
         necklacegirl.enabled = true;
-        necklacegirl.overrideSprite = necklace[necklace1];
+        necklacegirl.overrideSprite = necklace[necklaceindex];
         panelnecklace.SetActive(false);//conversions of panels
     }
     /// <summary>
