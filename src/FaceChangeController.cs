@@ -238,19 +238,19 @@ public class FaceChangeController : MonoBehaviour
             if (temp == pimple1)
             {
                 anim2.SetActive(false);
-                pimplefirst.GetComponent<Image>().overrideSprite = pimpler;
+                pimplefirst.overrideSprite = pimpler;
                 pim1 = true;
             }
             if (temp == pimple2)
             {
                 anim2.SetActive(false);
-                pimplesecond.GetComponent<Image>().overrideSprite = pimpler;
+                pimplesecond.overrideSprite = pimpler;
                 pim2 = true;
             }
             if (temp == pimple3)
             {
                 anim2.SetActive(false);
-                pimplethird.GetComponent<Image>().overrideSprite = pimpler;
+                pimplethird.overrideSprite = pimpler;
                 pim3 = true;
             }
 
@@ -345,13 +345,13 @@ public class FaceChangeController : MonoBehaviour
                 // Animator runs for half a second, then animDisable stops it.
                 anim.enabled = true;
                 Invoke("animDisable", 0.5f);
-                eyebrowR.GetComponent<Image>().enabled = false;
+                eyebrowR.enabled = false;
             }
             if (temp == eybrowL)
             {
                 anim.enabled = true;
                 Invoke("animDisable", 0.5f);
-                eyebrowL.GetComponent<Image>().enabled = false;
+                eyebrowL.enabled = false;
             }
 
         }

@@ -145,7 +145,7 @@ public class level1Controller : MonoBehaviour
         {
             // The soap image switches to the green mask for step 3. Going back to step 2 restores
             // redmaskk.
-            soap.GetComponent<Image>().overrideSprite = greenmask;
+            soap.overrideSprite = greenmask;
             var colr = girlfc.color;
             colr.a = 1;
             girlfc.color = colr;
@@ -219,7 +219,7 @@ public class level1Controller : MonoBehaviour
             var colr = girlfc.color;
             colr.a = 1;
             girlfc.color = colr;
-            soap.GetComponent<Image>().overrideSprite = redmaskk;
+            soap.overrideSprite = redmaskk;
             soapface.SetActive(false);
             redmask.SetActive(true);
             cucr.SetActive(false);
@@ -230,7 +230,7 @@ public class level1Controller : MonoBehaviour
 
         if(panelCounter==3)
         {
-            soap.GetComponent<Image>().overrideSprite = greenmask;
+            soap.overrideSprite = greenmask;
             panel5.SetActive(false);
             panel4.SetActive(true);
         }
